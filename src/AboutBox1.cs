@@ -1,0 +1,3 @@
+using System.Drawing;using System.Reflection;using System.Windows.Forms;namespace DF_GUI{public class AboutBox1:Form{private Label lbl_Product;
+private Button btn_OK;
+public AboutBox1(){Assembly asm=typeof(AboutBox1).Assembly;string product=asm.GetCustomAttribute<AssemblyProductAttribute>().Product;Text="About "+product;lbl_Product=new Label{Location=new Point(12,12),AutoSize=true,Text=product+" Version "+asm.GetName().Version};btn_OK=new Button{Location=new Point(12,50),Text="OK",DialogResult=DialogResult.OK};Controls.Add(lbl_Product);Controls.Add(btn_OK);AcceptButton=btn_OK;FormBorderStyle=FormBorderStyle.FixedDialog;MaximizeBox=false;MinimizeBox=false;ClientSize=new Size(260,90);}}}

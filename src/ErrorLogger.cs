@@ -1,0 +1,1 @@
+using System;using System.IO;namespace DF_GUI{public class ErrorLogger{public void LogError(string message){StreamWriter SW=new StreamWriter("ErrorLog.txt",true);SW.WriteLine(DateTime.Now+" "+message);SW.Close();}}}

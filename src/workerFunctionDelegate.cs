@@ -1,0 +1,1 @@
+namespace DF_GUI{public delegate void workerFunctionDelegate();}
